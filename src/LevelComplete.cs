@@ -1,0 +1,55 @@
+using UnityEngine;
+using Boo;
+
+[System.Serializable]
+public class LevelComplete :     MonoBehaviour
+{
+   
+    public int num2;
+    public string str;
+    public string levelnum;
+    public int lnum;
+
+    public virtual void Start ()
+    {
+        // WorldUnlock.num is static, so it still holds the world picked on the selection screen
+        // after the scene change.
+        num2 = WorldUnlock.num;
+
+        levelnum = Application.loadedLevelName;
+
+        // Scene names are expected as "w" plus world digit plus level, so "w27" gives lnum 7; a
+        // shorter or non-numeric name throws here.
+        lnum = int.Parse(levelnum.Substring(2));
+
+        if(WorldUnlock.num == 1) 
+            str = "w1";
+        
+        else if(WorldUnlock.num == 2) 
+            str = "w2";
+        
+        else if(WorldUnlock.num == 3) 
+            str = "w3";
+
+        // Overwrites the saved level for this world even if it is lower than the stored one.
+        PlayerPrefs.SetInt(str, lnum);
+
+        // Finishing level 10 or later of world 1 or 2 unlocks the next world index.
+        if(lnum >= 10 && str == "w1") 
+            PlayerPrefs.SetInt("world", 1);
+
+        else if(lnum >= 10 && str == "w2"){
+            print(Boo.Lang.Runtime.RuntimeServices.op_Addition("levelnum", levelnum.Substring(2)) as string);
+            PlayerPrefs.SetInt("world", 2);
+        }
+    }
+    
+   public virtual void Update ()
+   {
+	
+    }
+
+   public virtual void Main ()
+   {
+    }
+    }
