@@ -32,7 +32,7 @@ public class Host
         var button = GameObject.Find(command)?.GetComponent(nameof(GUITexture)) as GUITexture;
         if (command == "escape")
             Frame(false, KeyCode.Escape, null, null);
-        else if (command == "complete" && Application.loadedLevel > 3)
+        else if (command == "complete" && InLevel)
             Complete();
         else if (button != null)
         {
@@ -95,7 +95,7 @@ public class Host
             Button<LBack>("Back");
             new GameObject("AdmobVNTISInterstitialObject").AddComponent<AdmobVNTIS_Interstitial>();
         }
-        else if (Application.loadedLevel > 3)
+        else if (InLevel)
         {
             var pauseMenu = Gui("PauseMenu", Texture("pausemenu"));
             Button<pauseButton>("Pause").pauseMenu = pauseMenu;
@@ -123,6 +123,9 @@ public class Host
         Send(shown, "Start");
         PrintState();
     }
+
+    /// <summary>Level scenes follow Menu, WorldSelection, LevelSelection and Credits in the build.</summary>
+    static bool InLevel => Application.loadedLevel > 3;
 
     static Texture2D Texture(string name) => new Texture2D { name = name };
 
