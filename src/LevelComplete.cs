@@ -31,11 +31,12 @@ public class LevelComplete :     MonoBehaviour
         else if(WorldUnlock.num == 3) 
             str = "w3";
 
-        // Overwrites the saved level for this world even if it is lower than the stored one.
-        PlayerPrefs.SetInt(str, lnum);
+        // Saves the level for this world unless a higher one is already stored.
+        if(lnum > PlayerPrefs.GetInt(str))
+            PlayerPrefs.SetInt(str, lnum);
 
         // Finishing level 10 or later of world 1 or 2 unlocks the next world index.
-        if(lnum >= 10 && str == "w1") 
+        if(lnum >= 10 && str == "w1" && PlayerPrefs.GetInt("world") < 1) 
             PlayerPrefs.SetInt("world", 1);
 
         else if(lnum >= 10 && str == "w2"){

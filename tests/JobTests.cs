@@ -139,6 +139,18 @@ public class JobTests
         Assert.Equal(savedWorld, PlayerPrefs.GetInt("world"));
     }
 
+    [Theory]
+    [InlineData(3)]
+    [InlineData(10)]
+    public void Complete_ReplayingAnEarlierLevelKeepsHigherProgress(int level)
+    {
+        PlayerPrefs.SetInt("world", 2);
+        PlayerPrefs.SetInt("w1", 10);
+        Run("Play World1 Level" + level + " complete");
+        Assert.Equal(10, PlayerPrefs.GetInt("w1"));
+        Assert.Equal(2, PlayerPrefs.GetInt("world"));
+    }
+
     [Fact]
     public void Next_LoadsFollowingLevelAndShowsAd()
     {
