@@ -48,6 +48,7 @@ public class Host
     void Frame(bool mouseHeld, KeyCode key, GameObject down, GameObject up)
     {
         Input.mouseButton0 = mouseHeld;
+        Input.mouseButton0Down = down != null;
         Input.keyDown = key;
         down?.SendMessage("OnMouseDown");
         if (GameObject.scene.Contains(up))

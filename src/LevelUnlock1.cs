@@ -33,9 +33,8 @@ public class LevelUnlock1 :     MonoBehaviour
    { 
         for(int i = 0; i < Extensions.get_length(levelArray); i++)
         {
-            // GetMouseButton stays true while held, so this can fire on several frames before the
-            // scene actually changes.
-            if(Input.GetMouseButton(0) && levelArray[i].HitTest(Input.mousePosition) && i <= (PlayerPrefs.GetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("w", WorldUnlock.num) as string))) 
+            // GetMouseButtonDown is true only on the frame the touch begins, so a held touch loads once.
+            if(Input.GetMouseButtonDown(0) && levelArray[i].HitTest(Input.mousePosition) && i <= (PlayerPrefs.GetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("w", WorldUnlock.num) as string))) 
             {
                 string w = null;
                 // If num is outside 1 to 3, w stays null and the scene name is built from a null

@@ -104,10 +104,13 @@ namespace UnityEngine
     public static class Input
     {
         public static bool mouseButton0;
+        /// <summary>Set by the host on the frame the touch begins.</summary>
+        public static bool mouseButton0Down;
         public static Vector3 mousePosition;
         public static KeyCode keyDown;
 
         public static bool GetMouseButton(int button) => button == 0 && mouseButton0;
+        public static bool GetMouseButtonDown(int button) => button == 0 && mouseButton0Down;
         public static bool GetKeyDown(KeyCode key) => key == keyDown;
     }
 
