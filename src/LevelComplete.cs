@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo;
 
 [System.Serializable]
 public class LevelComplete :     MonoBehaviour
@@ -40,7 +39,7 @@ public class LevelComplete :     MonoBehaviour
             PlayerPrefs.SetInt("world", 1);
 
         else if(lnum >= 10 && str == "w2"){
-            print(Boo.Lang.Runtime.RuntimeServices.op_Addition("levelnum", levelnum.Substring(2)) as string);
+            print("levelnum" + levelnum.Substring(2));
             PlayerPrefs.SetInt("world", 2);
         }
     }

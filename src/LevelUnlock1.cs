@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityScript.Lang;
-using Boo;
 
 /// <summary>
 /// Shows level buttons for the current world and loads the clicked one if it is unlocked.
@@ -22,7 +20,7 @@ public class LevelUnlock1 :     MonoBehaviour
       {
 		 // Level index i is open when it is at most the saved value for key "w"+num, so with a
 		 // saved 3 buttons 0 to 3 show their own texture.
-		 if(i <= (PlayerPrefs.GetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("w", WorldUnlock.num) as string)))
+		 if(i <= PlayerPrefs.GetInt("w" + WorldUnlock.num))
             levelArray[i].texture = levelArray_tex[i];
 		 else
         levelArray[i].texture = locked; 
@@ -31,10 +29,10 @@ public class LevelUnlock1 :     MonoBehaviour
 	
    public virtual void Update () 
    { 
-        for(int i = 0; i < Extensions.get_length(levelArray); i++)
+        for(int i = 0; i < levelArray.Length; i++)
         {
             // GetMouseButtonDown is true only on the frame the touch begins, so a held touch loads once.
-            if(Input.GetMouseButtonDown(0) && levelArray[i].HitTest(Input.mousePosition) && i <= (PlayerPrefs.GetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("w", WorldUnlock.num) as string))) 
+            if(Input.GetMouseButtonDown(0) && levelArray[i].HitTest(Input.mousePosition) && i <= PlayerPrefs.GetInt("w" + WorldUnlock.num)) 
             {
                 string w = null;
                 // If num is outside 1 to 3, w stays null and the scene name is built from a null
@@ -49,7 +47,7 @@ public class LevelUnlock1 :     MonoBehaviour
                      w = "w3";
                 
                 // Button i maps to scene w plus i+1, so button 0 in world 2 loads "w21".
-                Application.LoadLevel(Boo.Lang.Runtime.RuntimeServices.op_Addition(w, i + 1) as string);
+                Application.LoadLevel(w + (i + 1));
                 
                 x.showInterstitialImmediately();
             }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Loads the scene whose build index is set in levelnum, then shows an interstitial ad.

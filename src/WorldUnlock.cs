@@ -22,7 +22,7 @@ public class WorldUnlock :     MonoBehaviour
             // only index 0 is open.
             if(i <= PlayerPrefs.GetInt("world"))
             {
-                print(Boo.Lang.Runtime.RuntimeServices.op_Addition("world=", i) as string);
+                print("world=" + i);
                 worldArray[i].texture = worldArray_tex[i];
             }
 		 else
@@ -32,7 +32,7 @@ public class WorldUnlock :     MonoBehaviour
 
     public virtual void Update()
     {
-        for(int i = 0; i < UnityScript.Lang.Extensions.get_length(worldArray); i++)
+        for(int i = 0; i < worldArray.Length; i++)
         {
             if(Input.GetMouseButton(0) && worldArray[i].HitTest(Input.mousePosition) && i <= PlayerPrefs.GetInt("world")) 
             {
