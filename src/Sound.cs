@@ -26,11 +26,11 @@ public class Sound :     MonoBehaviour
    {
         // Toggling depends on the texture asset names "SPEAKER" and "MUTE"; any other name leaves
         // the state unchanged.
-        if(((Object) sound.texture).name == "SPEAKER"){
+        if(sound.texture.name == "SPEAKER"){
 			AudioListener.pause = true;
 			sound.texture = sound_tex[1];
 		}
-        else if(((Object) sound.texture).name == "MUTE"){
+        else if(sound.texture.name == "MUTE"){
             AudioListener.pause = false;
 			sound.texture = sound_tex[0];
 		}

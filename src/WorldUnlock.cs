@@ -4,9 +4,9 @@ using UnityEngine;
 [System.Serializable]
 public class WorldUnlock :     MonoBehaviour
     {
-     public UnityEngine.GUITexture [] worldArray;
-     public UnityEngine.Texture2D [] worldArray_tex;
-     public UnityEngine.Texture2D [] locked;
+     public GUITexture [] worldArray;
+     public Texture2D [] worldArray_tex;
+     public Texture2D [] locked;
     /// <summary>
     /// Static so the chosen world survives scene loads and is read by level selection and
     /// completion.
