@@ -9,12 +9,12 @@ public class LevelUnlock1 :     MonoBehaviour
     public GUITexture[] levelArray;
     public Texture2D[] levelArray_tex;
     public Texture2D locked;
-    public AdmobVNTIS_Interstitial x;
+    public AdmobVNTIS_Interstitial interstitial;
 
     public virtual void Start () 
     {
         
-        x = (AdmobVNTIS_Interstitial) GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");
+        interstitial = (AdmobVNTIS_Interstitial) GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");
         
         for(int i = 0; i < levelArray.Length; i++)
       {
@@ -49,7 +49,7 @@ public class LevelUnlock1 :     MonoBehaviour
                 // Button i maps to scene w plus i+1, so button 0 in world 2 loads "w21".
                 Application.LoadLevel(w + (i + 1));
                 
-                x.showInterstitialImmediately();
+                interstitial.showInterstitialImmediately();
             }
         }
     }

@@ -12,11 +12,11 @@ public class Next :     MonoBehaviour
     public Texture2D [] next_tex;
     public AudioClip click;
     public int levelnum;
-    public AdmobVNTIS_Interstitial x;
+    public AdmobVNTIS_Interstitial interstitial;
 
     public virtual void Start()
     {
-        x = (AdmobVNTIS_Interstitial) GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");
+        interstitial = (AdmobVNTIS_Interstitial) GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");
 
     }
     
@@ -31,7 +31,7 @@ public class Next :     MonoBehaviour
 		// LoadLevel takes effect at the end of the frame, so the ad call below still runs in this
 		// scene.
 		Application.LoadLevel(levelnum);
-        x.showInterstitialImmediately();
+        interstitial.showInterstitialImmediately();
 		
 	}
 	

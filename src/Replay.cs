@@ -11,11 +11,11 @@ public class Replay :     MonoBehaviour
     public GUITexture replay;
     public Texture2D [] replay_tex;
     public AudioClip click;
-    public AdmobVNTIS_Interstitial x;
+    public AdmobVNTIS_Interstitial interstitial;
 
   public virtual  void Start()
   {
-      x = (AdmobVNTIS_Interstitial) GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");
+      interstitial = (AdmobVNTIS_Interstitial) GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");
 
   }
 	
@@ -30,7 +30,7 @@ public class Replay :     MonoBehaviour
 		Time.timeScale = 1;
 		Application.LoadLevel(Application.loadedLevel);
 
-        x.showInterstitialImmediately();
+        interstitial.showInterstitialImmediately();
 
 	}
 	
